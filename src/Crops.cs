@@ -1,0 +1,6 @@
+/// <summary>
+/// A crop of GlobalCtrl.dicCrops.
+/// </summary>
+public class Crops
+{
+}
