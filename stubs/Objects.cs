@@ -86,8 +86,7 @@ namespace UnityEngine
 				return;
 			}
 			obj.destroyed = true;
-			GameObject gameObject = obj as GameObject;
-			if (gameObject != null)
+			if (obj is GameObject gameObject)
 			{
 				foreach (Component component in gameObject.components)
 				{
