@@ -162,7 +162,7 @@ public static class SceneBuilder
 	{
 		GameObject obj = new GameObject(name);
 		obj.tag = "Summon";
-		obj.AddComponent<SummonControl>().hpCanvas = new GameObject(name + "HP").AddComponent<Canvas>();
+		obj.AddComponent<SummonControl>().hpCanvas = HpCanvas(name);
 		return obj;
 	}
 
@@ -180,7 +180,17 @@ public static class SceneBuilder
 		npc.redCircle.SetActive(false);
 		npc.yellowCircle.SetActive(false);
 		npc.greenCircle.SetActive(false);
-		npc.hpCanvas = new GameObject(obj.name + "HP").AddComponent<Canvas>();
+		npc.hpCanvas = HpCanvas(obj.name);
 		return npc;
+	}
+
+	/// <summary>
+	/// A life bar above a unit, hidden until the game shows it.
+	/// </summary>
+	private static Canvas HpCanvas(string owner)
+	{
+		GameObject obj = new GameObject(owner + "HP");
+		obj.SetActive(false);
+		return obj.AddComponent<Canvas>();
 	}
 }

@@ -11,8 +11,7 @@ public class RuleTests
 {
 	public RuleTests()
 	{
-		typeof(GlobalCtrl).TypeInitializer.Invoke(null, null);
-		PlayerPrefs.DeleteAll();
+		Game.Reset();
 		EngineLoop.sceneBuilder = name => { };
 		EngineLoop.LoadScene("Empty");
 	}
