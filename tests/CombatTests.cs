@@ -165,6 +165,46 @@ public class CombatTests
 		Assert.Equal(magic - skill.m_magicConsume, GlobalCtrl.player.magicCurrentVal);
 	}
 
+	private static void Cast(string skillName)
+	{
+		GlobalCtrl.player.showSkill[0] = skillName;
+		GlobalCtrl.player.skillState[0] = 0;
+		GlobalCtrl.player.magicCurrentVal = 1000f;
+		Game.Control.Button2Press();
+		Assert.Equal(GlobalCtrl.dicSkills[skillName].m_coolTime, GlobalCtrl.player.skillState[0]);
+	}
+
+	[Fact]
+	public void SkillsBuffThePlayerCallSummonsAndClonesAndCallATruce()
+	{
+		Game.Start();
+		Cast("神秘守护");
+		// Defence 14 of the player and the gear, and 70% of it while the skill runs.
+		Assert.Equal(23.8f, GlobalCtrl.player.GetDefenceVal(), 4);
+		Assert.Equal(1, Game.Opened("skillEffect10"));
+		Game.Frames((int)(GlobalCtrl.dicSkills["神秘守护"].m_durTime * 30) + 2);
+		Assert.Equal(14f, GlobalCtrl.player.GetDefenceVal(), 4);
+		Assert.Equal(0, Game.Opened("skillEffect10"));
+
+		Cast("远古召唤");
+		SummonControl monster = Game.Control.summonMonster.GetComponent<SummonControl>();
+		Assert.True(Game.Control.summonMonster.activeSelf);
+		Assert.Equal(200f, monster.lifeLimitVal);
+		Assert.Equal(GlobalCtrl.BattleType.FIRE, monster.attackType);
+		Assert.Equal(Game.PlayerPosition + new Vector3(-2f, 0f, 0f), Game.Control.summonMonster.transform.position);
+
+		Cast("分身");
+		Assert.Equal(Game.PlayerPosition + new Vector3(0f, 0f, 1.5f), Game.Control.playerFS[0].transform.position);
+		Assert.Equal(Game.PlayerPosition + new Vector3(0f, 0f, -1.5f), Game.Control.playerFS[1].transform.position);
+		Assert.Equal(GlobalCtrl.player.lifeCurrentVal, Game.Control.playerFS[1].GetComponent<SummonControl>().lifeCurrentVal);
+		Assert.Equal(3.5f, Game.Control.playerFS[1].GetComponent<SummonControl>().followDis);
+
+		Cast("停战协议");
+		Game.Control.Button1Press();
+		Assert.False(GlobalCtrl.isAttacking);
+		Assert.Null(GlobalCtrl.attackTarget);
+	}
+
 	[Fact]
 	public void ASkillRefusedForManaTargetOrRangeCostsNothing()
 	{
