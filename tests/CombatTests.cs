@@ -35,7 +35,7 @@ public class CombatTests
 		float life = GlobalCtrl.player.lifeCurrentVal;
 		float gained = 0f;
 		Game.Control.Button1Press();
-		while (slime.lifeCurrentVal == 60f)
+		for (int i = 0; i < 300 && slime.lifeCurrentVal == 60f; i++)
 		{
 			life = GlobalCtrl.player.lifeCurrentVal;
 			Game.Frames(1);
