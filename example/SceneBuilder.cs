@@ -54,18 +54,9 @@ public static class SceneBuilder
 		{
 			game.PlayerLight[i] = new GameObject("PlayerLight" + i);
 		}
-		for (int i = 0; i < game.skillEffect.Length; i++)
-		{
-			game.skillEffect[i] = EngineLoop.Prefab("skillEffect" + i);
-		}
-		for (int i = 0; i < game.drugEffect.Length; i++)
-		{
-			game.drugEffect[i] = EngineLoop.Prefab("drugEffect" + i);
-		}
-		for (int i = 0; i < game.changeEffect.Length; i++)
-		{
-			game.changeEffect[i] = EngineLoop.Prefab("changeEffect" + i);
-		}
+		Prefabs(game.skillEffect, "skillEffect");
+		Prefabs(game.drugEffect, "drugEffect");
+		Prefabs(game.changeEffect, "changeEffect");
 		string[] models = { "Player", "PlayerAngel", "PlayerDemon" };
 		for (int i = 0; i < models.Length; i++)
 		{
@@ -115,6 +106,17 @@ public static class SceneBuilder
 		FarmCtrl farm = Clickable(new GameObject("Farm"), "Farm", 2f, 12f, 1f).AddComponent<FarmCtrl>();
 		farm.cropsModel = new GameObject("Crops");
 		farm.CropsName = new[] { "小麦", "玉米", "土豆" };
+	}
+
+	/// <summary>
+	/// Fills the array with blank prefabs named name0, name1, ...
+	/// </summary>
+	private static void Prefabs(GameObject[] prefabs, string name)
+	{
+		for (int i = 0; i < prefabs.Length; i++)
+		{
+			prefabs[i] = EngineLoop.Prefab(name + i);
+		}
 	}
 
 	private static GameObject Clickable(GameObject obj, string tag, float x, float z, float radius)

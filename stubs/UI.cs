@@ -33,7 +33,7 @@ namespace UnityEngine.EventSystems
 	{
 		public static EventSystem current { get; } = new EventSystem();
 
-		public GameObject currentSelectedGameObject { get; set; }
+		public GameObject currentSelectedGameObject { get; }
 
 		public bool IsPointerOverGameObject(int pointerId)
 		{
