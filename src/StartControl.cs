@@ -6,8 +6,8 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// The start scene's script. Once a run it reads the settings, the data tables and the scene
-/// states; then it opens the saved current scene, or the first one.
+/// The start scene's script. Once a run it reads the settings, the data tables, the scene states
+/// and the mission states' keys; then it opens the saved current scene, or the first one.
 /// </summary>
 public class StartControl : MonoBehaviour
 {
@@ -20,6 +20,9 @@ public class StartControl : MonoBehaviour
 			ReadTable("Equipment",GlobalCtrl.dicEquipments);
 			ReadTable("Skill",GlobalCtrl.dicSkills);
 			ReadTable("Drug",GlobalCtrl.dicDrugs);
+			ReadTable("Mission",GlobalCtrl.dicMission);
+			foreach(string name in GlobalCtrl.dicMission.Keys)
+				GlobalCtrl.dicMissionState[name]=0;
 			SceneCtrl.InitAllSceneState();
 		}
 		SceneManager.LoadScene(PlayerPrefs.GetString("CurSceneName",GlobalCtrl.firstSceneName));

@@ -173,22 +173,17 @@ public class SaveTests
 	}
 
 	[Theory]
-	[InlineData(0, new[] { "", "A", "C", "", "", "", "", "" })]
-	[InlineData(1, new[] { "A", "C", "", "", "", "", "", "" })]
+	[InlineData(0, new[] { "", "送信", "", "", "", "", "", "" })]
+	[InlineData(1, new[] { "送信", "", "", "", "", "", "", "" })]
 	public void TheMissionListDropsEndedMissionsAndClosesItsGaps(int gameMode, string[] expected)
 	{
 		Game.Start();
+		PlayerPrefs.SetInt("送信", 1);
+		PlayerPrefs.SetInt("寻宝", 3);
+		PlayerPrefs.SetString("PlayerMission1", "寻宝");
+		PlayerPrefs.SetString("PlayerMission4", "送信");
+		GlobalCtrl.ReadGameData();
 		GlobalCtrl.gameMode = gameMode;
-		foreach (string name in new[] { "A", "B", "C" })
-		{
-			GlobalCtrl.dicMission[name] = new Mission();
-			GlobalCtrl.dicMissionState[name] = 1;
-		}
-		GlobalCtrl.dicMissionState["B"] = 3;
-		GlobalCtrl.player.InitPlayerData();
-		GlobalCtrl.player.listMission[1] = "A";
-		GlobalCtrl.player.listMission[2] = "B";
-		GlobalCtrl.player.listMission[4] = "C";
 		GlobalCtrl.player.RefreshMissionList();
 		Assert.Equal(expected, GlobalCtrl.player.listMission);
 	}

@@ -17,7 +17,6 @@ public class SceneTests
 		PlayerPrefs.SetInt("PlayerMoney", 777);
 		PlayerPrefs.SetInt("DayState", 1);
 		GlobalCtrl.readData = true;
-		GlobalCtrl.dicMission["送信"] = new Mission();
 		EngineLoop.LoadScene(GlobalCtrl.firstSceneName);
 
 		Assert.Equal(7, GlobalCtrl.listNPC.Count);
