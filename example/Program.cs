@@ -182,7 +182,10 @@ public static class Program
 		Console.WriteLine($"[{game.sceneNameTxt.text}] money {game.moneyTxt.text}  life {game.PlayerLifeTxt.text}  magic {game.PlayerMagicTxt.text}");
 		if (game.notifyTxt.gameObject.activeSelf && game.notifyTxt.text != string.Empty)
 		{
-			Console.WriteLine("  notice:" + game.notifyTxt.text.Replace("\n", "\n  notice: "));
+			foreach (string line in game.notifyTxt.text.Split('\n', StringSplitOptions.RemoveEmptyEntries))
+			{
+				Console.WriteLine("  notice: " + line);
+			}
 		}
 		if (game.SelectInfo.activeSelf)
 		{
