@@ -180,7 +180,7 @@ public static class Program
 	{
 		GameControl game = SceneBuilder.control;
 		Console.WriteLine($"[{game.sceneNameTxt.text}] money {game.moneyTxt.text}  life {game.PlayerLifeTxt.text}  magic {game.PlayerMagicTxt.text}");
-		if (game.notifyTxt.gameObject.activeSelf && game.notifyTxt.text != string.Empty)
+		if (game.notifyTxt.gameObject.activeSelf)
 		{
 			foreach (string line in game.notifyTxt.text.Split('\n', StringSplitOptions.RemoveEmptyEntries))
 			{
