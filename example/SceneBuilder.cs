@@ -162,8 +162,7 @@ public static class SceneBuilder
 
 	private static GameObject Summon(string name)
 	{
-		GameObject obj = new GameObject(name);
-		obj.tag = "Summon";
+		GameObject obj = Clickable(new GameObject(name), "Summon", 0f, 0f, 0.5f);
 		obj.AddComponent<SummonControl>().hpCanvas = HpCanvas(name);
 		return obj;
 	}

@@ -64,7 +64,7 @@ public class HudTests
 		Assert.Contains("too far away from the target", GlobalCtrl.notifyText);
 		Assert.Equal(1, Game.Opened("NPCDialogUI"));
 
-		Game.Click(0f, 0f);
+		Game.Click(0f, 6f);
 		Assert.Null(GlobalCtrl.selected);
 		Assert.False(Game.NPC("Imp").yellowCircle.activeSelf);
 		Game.Frames(1);
