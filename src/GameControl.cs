@@ -127,6 +127,7 @@ public class GameControl : MonoBehaviour {
 		GlobalCtrl.listSummon.Clear();
 		GlobalCtrl.listSummonCtrl.Clear();
 		GlobalCtrl.listHouse.Clear();
+		GlobalCtrl.listFarm.Clear();
 		GlobalCtrl.isPause = false;
 		GlobalCtrl.isSetting = false;
 		//初始化NPC列表信息
@@ -871,9 +872,12 @@ public class GameControl : MonoBehaviour {
 						GlobalCtrl.notifyText += "\n警告：無法攻擊盟友！";
 					}
 					GlobalCtrl.notifyTime = 5f;
-	                tempNC.redCircle.SetActive(false);
-	                tempNC.greenCircle.SetActive(false);
-	                tempNC.yellowCircle.SetActive(false);
+					if (tempNC != null)
+					{
+						tempNC.redCircle.SetActive(false);
+						tempNC.greenCircle.SetActive(false);
+						tempNC.yellowCircle.SetActive(false);
+					}
 	                GlobalCtrl.selected = null;
 					return;
 				}
@@ -1654,7 +1658,7 @@ public class GameControl : MonoBehaviour {
 
 	private void UpdateSelectInfo() 
 	{
-		if (GlobalCtrl.selected == null || GlobalCtrl.selected.activeSelf == false)
+		if (GlobalCtrl.selected == null || GlobalCtrl.selected.activeSelf == false || GlobalCtrl.selected.GetComponent<NPCControl>() == null)
 		{
 			SelectInfo.SetActive (false);
         }

@@ -791,7 +791,7 @@ public class ThePlayer {
 		float rotX = PlayerPrefs.GetFloat("PlayerRotX", 0);
 		float rotY = PlayerPrefs.GetFloat("PlayerRotY", 0);
 		float rotZ = PlayerPrefs.GetFloat("PlayerRotZ", 0);
-		float rotW = PlayerPrefs.GetFloat("PlayerRotW", 0);
+		float rotW = PlayerPrefs.GetFloat("PlayerRotW", 1);
 		this.model.transform.position = new Vector3(posX, posY, posZ);
 		this.model.transform.rotation = new Quaternion(rotX, rotY, rotZ, rotW);
 		
@@ -881,7 +881,7 @@ public class ThePlayer {
 				    		float friendRotX = PlayerPrefs.GetFloat("PlayerFriendsRotX"+i, 0);
 				    		float friendRotY = PlayerPrefs.GetFloat("PlayerFriendsRotY"+i, 0);
 				    		float friendRotZ = PlayerPrefs.GetFloat("PlayerFriendsRotZ"+i, 0);
-				    		float friendRotW = PlayerPrefs.GetFloat("PlayerFriendsRotW"+i, 0);
+				    		float friendRotW = PlayerPrefs.GetFloat("PlayerFriendsRotW"+i, 1);
 							npc.transform.position = new Vector3(friendPosX, friendPosY, friendPosZ);
 							npc.transform.rotation = new Quaternion(friendRotX, friendRotY, friendRotZ, friendRotW);
 							
@@ -900,7 +900,8 @@ public class ThePlayer {
 					{
 						// When no friend of that name exists, the prefab is loaded from Resources
 						// by that same name.
-						GameObject npcObj = GameObject.Instantiate(Resources.Load(listFriendName[i])) as GameObject;
+						Object friendPrefab = Resources.Load(listFriendName[i]);
+						GameObject npcObj = friendPrefab != null ? GameObject.Instantiate(friendPrefab) as GameObject : null;
 						
 						if(npcObj != null)
 						{
@@ -913,7 +914,7 @@ public class ThePlayer {
 				    		float friendRotX = PlayerPrefs.GetFloat("PlayerFriendsRotX"+i, 0);
 				    		float friendRotY = PlayerPrefs.GetFloat("PlayerFriendsRotY"+i, 0);
 				    		float friendRotZ = PlayerPrefs.GetFloat("PlayerFriendsRotZ"+i, 0);
-				    		float friendRotW = PlayerPrefs.GetFloat("PlayerFriendsRotW"+i, 0);
+				    		float friendRotW = PlayerPrefs.GetFloat("PlayerFriendsRotW"+i, 1);
 							npcObj.transform.position = new Vector3(friendPosX, friendPosY, friendPosZ);
 							npcObj.transform.rotation = new Quaternion(friendRotX, friendRotY, friendRotZ, friendRotW);
 							// A spawned friend is added to both global lists, so listNPC and

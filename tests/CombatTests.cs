@@ -83,6 +83,12 @@ public class CombatTests
 		Assert.Null(GlobalCtrl.selected);
 		Assert.Null(GlobalCtrl.attackTarget);
 
+		GlobalCtrl.selected = Game.Control.summonMonster;
+		GlobalCtrl.selected.SetActive(true);
+		Game.Control.Button1Press();
+		Assert.EndsWith("Warning:Can not attack allies.", GlobalCtrl.notifyText);
+		Assert.Null(GlobalCtrl.selected);
+
 		Game.Control.Button1Press();
 		Assert.Same(Game.NPC("Slime").gameObject, GlobalCtrl.attackTarget);
 

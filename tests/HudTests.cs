@@ -69,6 +69,14 @@ public class HudTests
 		Assert.False(Game.NPC("Imp").yellowCircle.activeSelf);
 		Game.Frames(1);
 		Assert.False(Game.Control.SelectInfo.activeSelf);
+
+		GameObject summon = Game.Control.summonMonster;
+		summon.SetActive(true);
+		summon.transform.position = new Vector3(8f, 0f, 10f);
+		Game.Click(8f, 10f);
+		Assert.Same(summon, GlobalCtrl.selected);
+		Game.Frames(1);
+		Assert.False(Game.Control.SelectInfo.activeSelf);
 	}
 
 	[Fact]

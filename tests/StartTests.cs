@@ -12,5 +12,7 @@ public class StartTests
 		Assert.EndsWith("/550", Game.Control.PlayerLifeTxt.text);
 		Assert.Equal(46, GlobalCtrl.dicSkills.Count);
 		Assert.Equal(1, GlobalCtrl.sceneState[GlobalCtrl.firstSceneName]);
+		// No rotation is saved yet, so the player faces the unturned way.
+		Assert.Equal(UnityEngine.Quaternion.identity, GlobalCtrl.player.model.transform.rotation);
 	}
 }
