@@ -1658,7 +1658,7 @@ public class GameControl : MonoBehaviour {
 
 	private void UpdateSelectInfo() 
 	{
-		if (GlobalCtrl.selected == null || GlobalCtrl.selected.activeSelf == false || GlobalCtrl.selected.GetComponent<NPCControl>() == null)
+		if (GlobalCtrl.selected == null || GlobalCtrl.selected.activeSelf == false || GlobalCtrl.selected.tag != "NPC")
 		{
 			SelectInfo.SetActive (false);
         }
