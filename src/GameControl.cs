@@ -196,7 +196,7 @@ public class GameControl : MonoBehaviour {
 			SceneCtrl.isTranScene = false;
 			GlobalCtrl.player.model.transform.position = SceneCtrl.newScenePos;
 			//初始化队友位置
-			for (int i = 0; i < 2; i++) 
+			for (int i = 0; i < GlobalCtrl.friendSum; i++) 
 			{
 				// Each friend stands at modelRadius + 2.5 units along the facing direction. The
 				// second friend stands on the opposite side.
@@ -428,7 +428,7 @@ public class GameControl : MonoBehaviour {
 			NPCControl tempNC = GlobalCtrl.selected.GetComponent<NPCControl>();
 			// Only the first mission slot holding this NPC's mission is cleared. There are 8
 			// mission slots.
-			for (int j = 0; j < 8; j++) 
+			for (int j = 0; j < GlobalCtrl.missionSum; j++) 
 			{
 				if (GlobalCtrl.player.listMission [j] == tempNC.missionNameClient) 
 				{
@@ -465,7 +465,7 @@ public class GameControl : MonoBehaviour {
 				// the party. The match is a name substring check.
 				if (GlobalCtrl.player.relationship [(int)tempNC.race] == -1 || tempNC.isEnemy == 1) 
 				{
-					for(int j = 0; j < 2; j++)
+					for(int j = 0; j < GlobalCtrl.friendSum; j++)
 					{
 						if(GlobalCtrl.player.listFriendName[j] != string.Empty)
 						{

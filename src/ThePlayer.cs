@@ -4,9 +4,9 @@ public class ThePlayer {
 
 	public string name = "Player";
 	
-	public int[] relationship = new int[13]{0,0,0,0,0,0,-1,-1,0,0,0,0,0};
+	public int[] relationship = new int[GlobalCtrl.raceSum]{0,0,0,0,0,0,-1,-1,0,0,0,0,0};
 	
-	public int[] raceState = new int[13];
+	public int[] raceState = new int[GlobalCtrl.raceSum];
 
 	public int money = 100;
 	public int houseMoney1 = 0;
@@ -43,22 +43,22 @@ public class ThePlayer {
 	public string curRing1Name = "铁戒";
 	public string curRing2Name = "铁戒";
 	
-	public string[] listSkill = new string[25];
+	public string[] listSkill = new string[GlobalCtrl.skillSum];
 	public string[] showSkill = new string[4];
 	public int[] skillState = new int[4];
 	public string[] showDrug = new string[3];
-	public string[] listWeapon = new string[25];
-	public string[] listArmor = new string[25];
-	public string[] listShoes = new string[25];
-	public string[] listRing = new string[25];
-	public string[] listDrug = new string[25];
-	public int[] listDrugNum =  new int[25];
-	public string[] listMission = new string[8];
+	public string[] listWeapon = new string[GlobalCtrl.thingSum];
+	public string[] listArmor = new string[GlobalCtrl.thingSum];
+	public string[] listShoes = new string[GlobalCtrl.thingSum];
+	public string[] listRing = new string[GlobalCtrl.thingSum];
+	public string[] listDrug = new string[GlobalCtrl.thingSum];
+	public int[] listDrugNum =  new int[GlobalCtrl.thingSum];
+	public string[] listMission = new string[GlobalCtrl.missionSum];
 
-	public string[] listFriendName = new string[2];
-	public GameObject[] listFriend = new GameObject[2];
+	public string[] listFriendName = new string[GlobalCtrl.friendSum];
+	public GameObject[] listFriend = new GameObject[GlobalCtrl.friendSum];
 
-	public FarmInfo[] listFarm = new FarmInfo[2];
+	public FarmInfo[] listFarm = new FarmInfo[GlobalCtrl.farmSum];
 	
 	/// <summary>
 	/// Every equipped name must be a key in dicEquipments, or the lookup throws. This holds for all
@@ -410,7 +410,7 @@ public class ThePlayer {
 	/// </summary>
 	public void InitPlayerData()
 	{
-		relationship = new int[13]{0,0,0,0,0,0,-1,-1,0,0,0,0,0};
+		relationship = new int[GlobalCtrl.raceSum]{0,0,0,0,0,0,-1,-1,0,0,0,0,0};
 		name = "Player";
 		money = 2000;
 		houseMoney1 = 0;
@@ -464,46 +464,46 @@ public class ThePlayer {
 			showDrug[i] = string.Empty;
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.skillSum;i++)
 		{
 			listSkill[i] = string.Empty;
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			listWeapon[i] = string.Empty;
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			listArmor[i] = string.Empty;
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			listShoes[i] = string.Empty;
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			listRing[i] = string.Empty;
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			listDrug[i] = string.Empty;
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			listDrugNum[i] = 0;
 		}
 		
-		for(int i=0;i<8;i++)
+		for(int i=0;i<GlobalCtrl.missionSum;i++)
 		{
 			listMission[i] = string.Empty;
 		}
-		for(int i=0;i<2;i++)
+		for(int i=0;i<GlobalCtrl.friendSum;i++)
 		{
 			listFriendName[i] = string.Empty;
 		}
@@ -521,7 +521,7 @@ public class ThePlayer {
 	public void RefreshMissionList()
 	{
 		// 完成和过期相应顶上去
-		for(int i =0;i<8;i++)
+		for(int i =0;i<GlobalCtrl.missionSum;i++)
 		{
 			if(GlobalCtrl.dicMission.ContainsKey(listMission[i]) == true)
 			{
@@ -538,13 +538,13 @@ public class ThePlayer {
 		{
 			tmpI = 1;
 		}
-		for(int i =tmpI;i<8;i++)
+		for(int i =tmpI;i<GlobalCtrl.missionSum;i++)
 		{
 			if(GlobalCtrl.dicMission.ContainsKey(listMission[i])== false)
 			{
 				// Each empty slot pulls the nearest later valid entry and blanks its old slot, so
 				// relative order is kept.
-				for(int j =i+1;j<8;j++)
+				for(int j =i+1;j<GlobalCtrl.missionSum;j++)
 				{
 					if(GlobalCtrl.dicMission.ContainsKey(listMission[j]) == true)
 					{
@@ -649,7 +649,7 @@ public class ThePlayer {
 			PlayerPrefs.SetInt("PlayerRaceState"+i, raceState[i]);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.skillSum;i++)
 		{
 			PlayerPrefs.SetString("PlayerSkill"+i, listSkill[i]);
 		}
@@ -665,42 +665,42 @@ public class ThePlayer {
 			PlayerPrefs.SetString("PlayerShowDrug"+i, showDrug[i]);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			PlayerPrefs.SetString("PlayerWeapon"+i, listWeapon[i]);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			PlayerPrefs.SetString("PlayerArmor"+i, listArmor[i]);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			PlayerPrefs.SetString("PlayerShoes"+i, listShoes[i]);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			PlayerPrefs.SetString("PlayerRing"+i, listRing[i]);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			PlayerPrefs.SetString("PlayerDrug"+i, listDrug[i]);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			PlayerPrefs.SetInt("PlayerDrugNum"+i, listDrugNum[i]);
 		}
 		
-		for(int i=0;i<8;i++)
+		for(int i=0;i<GlobalCtrl.missionSum;i++)
 		{
 			PlayerPrefs.SetString("PlayerMission"+i, listMission[i]);
 		}
 
-		for(int i=0;i<2;i++)
+		for(int i=0;i<GlobalCtrl.friendSum;i++)
 		{
 			PlayerPrefs.SetString("PlayerFriendsName"+i, listFriendName[i]);
 			// An empty friend slot still saves its name. Its position and life keys keep their
@@ -806,7 +806,7 @@ public class ThePlayer {
 			raceState[i] = PlayerPrefs.GetInt("PlayerRaceState"+i, 0);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.skillSum;i++)
 		{
 			listSkill[i] = PlayerPrefs.GetString("PlayerSkill"+i, string.Empty);
 		}
@@ -822,44 +822,44 @@ public class ThePlayer {
 			showDrug[i] = PlayerPrefs.GetString("PlayerShowDrug"+i, string.Empty);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			listWeapon[i] = PlayerPrefs.GetString("PlayerWeapon"+i, string.Empty);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			listArmor[i] = PlayerPrefs.GetString("PlayerArmor"+i, string.Empty);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			listShoes[i] = PlayerPrefs.GetString("PlayerShoes"+i, string.Empty);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			listRing[i] = PlayerPrefs.GetString("PlayerRing"+i, string.Empty);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			listDrug[i] = PlayerPrefs.GetString("PlayerDrug"+i, string.Empty);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			listDrugNum[i] = PlayerPrefs.GetInt("PlayerDrugNum"+i, 0);
 		}
 		
-		for(int i=0;i<8;i++)
+		for(int i=0;i<GlobalCtrl.missionSum;i++)
 		{
 			listMission[i] = PlayerPrefs.GetString("PlayerMission"+i, string.Empty);
 		}
 
 		if(readFriend == true)
 		{
-			for(int i=0;i<2;i++)
+			for(int i=0;i<GlobalCtrl.friendSum;i++)
 			{
 				listFriendName[i] = PlayerPrefs.GetString("PlayerFriendsName"+i, string.Empty);
 				
@@ -1003,7 +1003,7 @@ public class ThePlayer {
 			PlayerPrefs.DeleteKey("PlayerRaceState"+i);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.skillSum;i++)
 		{
 			PlayerPrefs.DeleteKey("PlayerSkill"+i);
 		}
@@ -1019,42 +1019,42 @@ public class ThePlayer {
 			PlayerPrefs.DeleteKey("PlayerShowDrug"+i);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			PlayerPrefs.DeleteKey("PlayerWeapon"+i);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			PlayerPrefs.DeleteKey("PlayerArmor"+i);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			PlayerPrefs.DeleteKey("PlayerShoes"+i);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			PlayerPrefs.DeleteKey("PlayerRing"+i);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			PlayerPrefs.DeleteKey("PlayerDrug"+i);
 		}
 		
-		for(int i=0;i<25;i++)
+		for(int i=0;i<GlobalCtrl.thingSum;i++)
 		{
 			PlayerPrefs.DeleteKey("PlayerDrugNum"+i);
 		}
 		
-		for(int i=0;i<8;i++)
+		for(int i=0;i<GlobalCtrl.missionSum;i++)
 		{
 			PlayerPrefs.DeleteKey("PlayerMission"+i);
 		}
 		
-		for(int i=0;i<2;i++)
+		for(int i=0;i<GlobalCtrl.friendSum;i++)
 		{
 			PlayerPrefs.DeleteKey("PlayerFriendsName"+i);
 			PlayerPrefs.DeleteKey("PlayerFriendsPosX"+i);
