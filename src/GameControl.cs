@@ -1584,8 +1584,7 @@ public class GameControl : MonoBehaviour {
 		PlayerLifeBar.value = currentRatio;
 		// The bar colour fades from green at full life to red at empty. For example, a ratio of
 		// 0.25 gives the colour (0.75, 0.25, 0).
-		float red = 1.0f*currentRatio;
-		PlayerLifeBarImage.color = new Color(1-red,red,0.0f,0.8f);           
+		PlayerLifeBarImage.color = new Color(1-currentRatio,currentRatio,0.0f,0.8f);           
 		// Regeneration only runs below the limit. Values more than 0.5 over the limit are snapped
 		// back, which covers the limit dropping when buffs end.
 		if (GlobalCtrl.player.lifeCurrentVal < tempLifeLimit)
@@ -1628,15 +1627,15 @@ public class GameControl : MonoBehaviour {
 			} 
 			else if (GlobalCtrl.player.level <= 10) 
 			{
-				GlobalCtrl.player.expLimitVal = (int)((float)(GlobalCtrl.player.expLimitVal) * 1.3f);
+				GlobalCtrl.player.expLimitVal = (int)(GlobalCtrl.player.expLimitVal * 1.3f);
 			} 
 			else if (GlobalCtrl.player.level <= 30) 
 			{
-				GlobalCtrl.player.expLimitVal = (int)((float)(GlobalCtrl.player.expLimitVal) * 1.1f);
+				GlobalCtrl.player.expLimitVal = (int)(GlobalCtrl.player.expLimitVal * 1.1f);
 			} 
 			else if (GlobalCtrl.player.level < 99) 
 			{
-				GlobalCtrl.player.expLimitVal = (int)((float)(GlobalCtrl.player.expLimitVal) * 1.05f);
+				GlobalCtrl.player.expLimitVal = (int)(GlobalCtrl.player.expLimitVal * 1.05f);
 			} 
 			else 
 			{
@@ -1681,8 +1680,7 @@ public class GameControl : MonoBehaviour {
             }           
 			SelectLifeBar.value = tempNC.lifeCurrentVal / tempNC.GetLimitLifeVal();
             float tempLife = tempNC.lifeCurrentVal / tempNC.GetLimitLifeVal();
-            float red = 1.0f * tempLife;
-			SelectLifeBarImage.color = new Color(1-red,red,0.0f,0.8f);  
+			SelectLifeBarImage.color = new Color(1-tempLife,tempLife,0.0f,0.8f);  
         }
 	}
 
@@ -2277,8 +2275,8 @@ public class GameControl : MonoBehaviour {
 					NPCControl tempNC = GlobalCtrl.attackTarget.GetComponent<NPCControl>();
 					// Random.Range with ints excludes the upper bound, so the value is 1 or 2.
 					// That gives a 50% chance to hit.
-					int tempApple = UnityEngine.Random.Range(1, 3);
-					if(tempApple == 1)
+					int tempRandom = UnityEngine.Random.Range(1, 3);
+					if(tempRandom == 1)
 					{
 						tempNC.lifeCurrentVal -= 1000 * GlobalCtrl.player.GetMagicAmplify();
 						if (GlobalCtrl.languageVer == 1) 

@@ -157,12 +157,11 @@ public class ThePlayer {
 		// any skl switch, because this method has none.
 		if(GlobalCtrl.dicEquipments[curWeaponName].m_attackRange > 0.01)
 		{
-			float splIprove = GlobalCtrl.dicEquipments[curWeaponName].m_attackRange;
+			splashVal = GlobalCtrl.dicEquipments[curWeaponName].m_attackRange;
 			if(Skill.splashDurTime > 0)
 			{
-				splIprove += Skill.splashImprove;
+				splashVal += Skill.splashImprove;
 			}
-			splashVal = splIprove;
 		}
 		return splashVal;
 	}
@@ -189,8 +188,7 @@ public class ThePlayer {
 	/// </summary>
 	public float GetAttackDis()
 	{
-		float dis = 1.5f ;
-		return dis;
+		return 1.5f;
 	}
 	
 	/// <summary>
@@ -865,14 +863,14 @@ public class ThePlayer {
 				
 				if(listFriendName[i] != string.Empty)
 				{
-					bool flagForExsit = false;
+					bool flagForExist = false;
 					foreach(GameObject npc in GlobalCtrl.listNPC)
 					{
 						// The first NPC whose object name contains the saved name wins, so a short
 						// name can match a longer NPC name.
 						if(npc.name.Contains(listFriendName[i]) == true)
 						{
-							flagForExsit = true;
+							flagForExist = true;
 							listFriend[i] = npc;
 							float friendPosX = PlayerPrefs.GetFloat("PlayerFriendsPosX"+i, 10);
 							float friendPosY = PlayerPrefs.GetFloat("PlayerFriendsPosY"+i, 0);
@@ -896,7 +894,7 @@ public class ThePlayer {
 						}
 					}
 
-					if(flagForExsit == false)
+					if(flagForExist == false)
 					{
 						// When no friend of that name exists, the prefab is loaded from Resources
 						// by that same name.
