@@ -2011,10 +2011,10 @@ public class GameControl : MonoBehaviour {
 				GlobalCtrl.notifyTime = 5f;
 				return false;
 			}
-			// judge1 marks a target that is out of range, and judge2 marks a missing target.
+			// tooFar marks a target that is out of range, and noTarget marks a missing target.
 			// Either one makes the method return false, so no mana or cooldown is spent.
-			bool judge1 = false;//距离
-			bool judge2 = false;//目标
+			bool tooFar = false;
+			bool noTarget = false;
 			// Each branch is matched on the skill's exact dictionary key. Most effects scale with
 			// GetMagicAmplify. Target skills require attackTarget within a skill-specific range.
 			if (skillName == "毒刃") 
@@ -2038,12 +2038,12 @@ public class GameControl : MonoBehaviour {
 					}
 					else 
 					{
-						judge1 = true;
+						tooFar = true;
 					}
 				}
 				else 
 				{
-					judge2 = true;	
+					noTarget = true;	
 				}
 			} 
 			else if (skillName == "停战协议") 
@@ -2123,12 +2123,12 @@ public class GameControl : MonoBehaviour {
 				}
 				else 
 				{
-					judge1 = true;
+					tooFar = true;
 				}
 				}
 				else 
 				{
-					judge2 = true;	
+					noTarget = true;	
 				}
 			}
 		else if (skillName == "急速冲刺") 
@@ -2312,12 +2312,12 @@ public class GameControl : MonoBehaviour {
 					}
 					else 
 					{
-						judge1 = true;
+						tooFar = true;
 					}
 				}
 				else 
 				{
-					judge2 = true;
+					noTarget = true;
 				}
 			}
 			else if(skillName == "自然之力") 
@@ -2369,12 +2369,12 @@ public class GameControl : MonoBehaviour {
 					}
 					else 
 					{
-						judge1 = true;
+						tooFar = true;
 					}
 				}
 				else 
 				{
-					judge2 = true;
+					noTarget = true;
 				}
 			}
 			else if(skillName == "乱箭穿心")
@@ -2421,12 +2421,12 @@ public class GameControl : MonoBehaviour {
 					}
 					else 
 					{
-						judge1 = true;
+						tooFar = true;
 					}
 				}
 				else 
 				{
-					judge2 = true;
+					noTarget = true;
 				}
 			}
 			else if(skillName == "天神之力")
@@ -2507,12 +2507,12 @@ public class GameControl : MonoBehaviour {
 					}
 					else 
 					{
-						judge1 = true;
+						tooFar = true;
 					}
 				}
 				else 
 				{
-					judge2 = true;
+					noTarget = true;
 				}
 			}
 			else if(skillName == "专注防御")
@@ -2562,12 +2562,12 @@ public class GameControl : MonoBehaviour {
 					}
 					else 
 					{
-						judge1 = true;
+						tooFar = true;
 					}
 				}
 				else 
 				{
-					judge2 = true;
+					noTarget = true;
 				}
 			}
 			else if(skillName == "森林的束缚")
@@ -2654,12 +2654,12 @@ public class GameControl : MonoBehaviour {
 					}
 					else 
 					{
-						judge1 = true;
+						tooFar = true;
 					}
 				}
 				else 
 				{
-					judge2 = true;
+					noTarget = true;
 				}
 			}
 			else if(skillName == "骑士精神") 
@@ -2951,12 +2951,12 @@ public class GameControl : MonoBehaviour {
 				}
 				else 
 				{
-					judge1 = true;
+					tooFar = true;
 				}
 			}
 			else 
 			{
-				judge2 = true;
+				noTarget = true;
 			}
 		}
 				else if (skillName == "嗜血") 
@@ -3035,12 +3035,12 @@ public class GameControl : MonoBehaviour {
 						}
 						else 
 						{
-							judge1 = true;
+							tooFar = true;
 						}
 					}
 					else 
 					{
-						judge2 = true;
+						noTarget = true;
 					}
 				}
 					else if (skillName == "夜魔之力") 
@@ -3059,7 +3059,7 @@ public class GameControl : MonoBehaviour {
 						Skill.nightImprove = 1.3f;
 						Skill.nightImproveTime = GlobalCtrl.dicSkills [skillName].m_durTime;
 					}
-				if(judge1)
+				if(tooFar)
 				{
 					if (GlobalCtrl.languageVer == 1) 
 					{
@@ -3076,7 +3076,7 @@ public class GameControl : MonoBehaviour {
 					GlobalCtrl.notifyTime = 5f;
 					return false;
 				}
-				if(judge2)
+				if(noTarget)
 				{
 					if (GlobalCtrl.languageVer == 1) 
 					{
