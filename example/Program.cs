@@ -99,7 +99,7 @@ public static class Program
 		if (bracket >= 0)
 		{
 			Array array = (Array)Member(type, owner, last.Substring(0, bracket));
-			array.SetValue(Parse(text, type.GetField(last.Substring(0, bracket)).FieldType.GetElementType()), int.Parse(last.Substring(bracket + 1).TrimEnd(']')));
+			array.SetValue(Parse(text, array.GetType().GetElementType()), int.Parse(last.Substring(bracket + 1).TrimEnd(']')));
 			return;
 		}
 		FieldInfo field = type.GetField(last);

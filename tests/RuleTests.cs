@@ -48,10 +48,7 @@ public class RuleTests
 		npc.SkillDefenceValTime = 0.5f;
 		Assert.Equal(20f, npc.GetAttackVal());
 		Assert.Equal(5f, npc.GetDefenceVal());
-		for (int i = 0; i < 20; i++)
-		{
-			EngineLoop.RunFrame();
-		}
+		Game.Frames(20);
 		Assert.Equal(30f, npc.GetAttackVal());
 		Assert.Equal(8f, npc.GetDefenceVal());
 	}
@@ -65,16 +62,10 @@ public class RuleTests
 		npc.SkillDamageVal = 60f;
 		npc.SkillDamageValTime = 3f;
 		int exp = GlobalCtrl.player.expCurrentVal;
-		for (int i = 0; i < 30; i++)
-		{
-			EngineLoop.RunFrame();
-		}
+		Game.Frames(30);
 		Assert.InRange(npc.lifeCurrentVal, 39f, 41f);
 		Assert.True(npc.gameObject.activeSelf);
-		for (int i = 0; i < 31; i++)
-		{
-			EngineLoop.RunFrame();
-		}
+		Game.Frames(31);
 		Assert.Equal(1, npc.isDead);
 		Assert.False(npc.gameObject.activeSelf);
 		Assert.Equal(1, GlobalCtrl.killScores);
